@@ -31,6 +31,18 @@ public class IikoSinkTests
     {
         Assert.Equal("INFO tip 2,5" + Environment.NewLine,
             Log(new CultureInfo("de-DE"), logger => logger.Information("tip {Tip}", 2.5m)));
+
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+        try
+        {
+            Assert.Equal("INFO tip 2,5" + Environment.NewLine,
+                Log(null, logger => logger.Information("tip {Tip}", 2.5)));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -18,8 +19,8 @@ namespace Plugin.Extension.LogEventSinks
         public void Emit(LogEvent logEvent)
         {
             // Rendering happens once here, so property values are formatted with the provider
-            // passed at configuration time.
-            var message = logEvent.RenderMessage(_formatProvider);
+            // passed at configuration time, or else with the current culture at this moment.
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // Error and Fatal both count as errors; the exception is forwarded only when the event
             // carries one.
