@@ -60,7 +60,7 @@ public class IikoSinkTests
             logger.Fatal(exception, "fx");
         }).Split(Environment.NewLine);
 
-        Assert.Equal(new[] { "WARN v", "WARN d", "INFO i", "WARN w", "ERROR e",
+        Assert.Equal(new[] { "INFO v", "INFO d", "INFO i", "WARN w", "ERROR e",
             "ERROR ex " + exception, "ERROR fx " + exception, "" }, lines);
     }
 }

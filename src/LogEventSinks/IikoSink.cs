@@ -36,9 +36,9 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Only Information maps to info, so Verbose, Debug and Warning all fall through to the
+            // Verbose, Debug and Information map to info; only Warning falls through to the
             // warning call below.
-            if (logEvent.Level == LogEventLevel.Information)
+            if (logEvent.Level <= LogEventLevel.Information)
             {
                 PluginContext.Log.Info(message);
                 return;
